@@ -203,6 +203,9 @@ namespace PacketViewer {
         public static string str_tcptest = "http://www.google.com";
         public static string str_pingtest = "google.com";
 
+        public static string strFileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PacketsTest.txt");
+        public static bool overwrite_save = true;
+
         private Socket mainSocket = null;
 
         public byte[] byteData = new byte[4096];
