@@ -233,7 +233,8 @@ namespace PacketViewer {
                         try {
                             hostsource = Dns.GetHostByAddress(ipasource).HostName;
                             ipTohost.Add(ipasource.ToString(), hostsource);
-                            ipTohost.Add(hostsource, ipasource.ToString());
+                            if(!ipTohost.ContainsKey(hostsource))
+                                ipTohost.Add(hostsource, ipasource.ToString());
                         } catch {
                             hostsource = ipasource.ToString();
                             ipTohost.Add(ipasource.ToString(), hostsource);
@@ -246,7 +247,8 @@ namespace PacketViewer {
                         try {
                             hostdest = Dns.GetHostByAddress(ipadest).HostName;
                             ipTohost.Add(ipadest.ToString(), hostdest);
-                            ipTohost.Add(hostdest, ipadest.ToString());
+                            if(!ipTohost.ContainsKey(hostdest))
+                                ipTohost.Add(hostdest, ipadest.ToString());
                         } catch {
                             hostdest = ipadest.ToString();
                             ipTohost.Add(ipadest.ToString(), hostdest);

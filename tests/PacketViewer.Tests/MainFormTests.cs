@@ -171,13 +171,18 @@ namespace PacketViewer.Tests {
 
         [Fact]
         public void ResolveIPShowsLookedUpNamesAndCachesThem() {
+            MainForm.resolveIP = true;
+            string name = Dns.GetHostEntry(IPAddress.Loopback).HostName;
             using(MainForm form = new MainForm()) {
-                MainForm.resolveIP = true;
-                string name = Dns.GetHostEntry(IPAddress.Loopback).HostName;
                 string record = Analyze(form, Packet(17, "127.0.0.1", 5353, "127.0.0.1", 53, "x"));
                 Assert.Contains("UDP  127.0.0.1:5353 --> 127.0.0.1:53   ( " + name + " --> " + name + " )   ", record);
                 Assert.Equal(name, form.ipTohost["127.0.0.1"]);
                 Assert.Equal("127.0.0.1", form.ipTohost[name]);
+            }
+            using(MainForm form = new MainForm()) {
+                // Run_Sniffer seeds the local host's name with another address.
+                form.ipTohost.Add(name, "10.0.0.5");
+                Assert.Contains("( " + name + " --> " + name + " )", Analyze(form, Packet(17, "127.0.0.1", 5353, "127.0.0.1", 53, "x")));
             }
         }
 
