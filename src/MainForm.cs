@@ -66,8 +66,8 @@ namespace PacketViewer {
                 toolTip1.SetToolTip(this.button_Start, "");
                 button_Start.Refresh();
                 try {
-                    // Failures while starting are swallowed, which leaves the caption at "Stop"
-                    // even if no capture began.
+                    // Run_Sniffer shows a failure to start in the data box and, as with no
+                    // connection, leaves the caption at "Stop" until it is clicked.
                     Run_Sniffer();
                 } catch { }
             } else {
@@ -93,13 +93,13 @@ namespace PacketViewer {
             Cursor myCursor = this.Cursor;
             try {
                 this.Cursor = Cursors.WaitCursor;
-                // Binds to the first address listed for the local host name. A loopback result is
-                // treated as having no network and aborts the start.
+                // Binds to the first IPv4 address listed for the local host name. A loopback
+                // result, or none, is treated as having no network and aborts the start.
                 hostsource=Dns.GetHostName();
                 IPHostEntry IPHostSource = Dns.GetHostEntry(hostsource);
-                ipasource = IPHostSource.AddressList[0];
+                ipasource = Array.Find(IPHostSource.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
 
-                if(ipasource.ToString()=="127.0.0.1") {
+                if(ipasource == null || ipasource.ToString()=="127.0.0.1") {
                     display += "\r\n\r\nError: \"No Internet Connection\".";
                     textBox_Data.Text = display;
                     textBox_Data.SelectionStart = textBox_Data.Text.Length;
@@ -136,7 +136,11 @@ namespace PacketViewer {
 
                 mainSocket.BeginReceive(byteData, 0, byteData.Length,
                     SocketFlags.None, new AsyncCallback(OnReceive), null);
-            } catch {
+            } catch(Exception ex) {
+                display += "\r\n\r\nError: \"" + ex.Message + "\".";
+                textBox_Data.Text = display;
+                textBox_Data.SelectionStart = textBox_Data.Text.Length;
+                textBox_Data.ScrollToCaret();
             }
             finally {
                 // The original cursor is restored whether startup succeeded or threw.
@@ -180,7 +184,9 @@ namespace PacketViewer {
                     str_dt = str_dt + ":" + str_ms;
                 }
 
-                AnalyzeDatas();
+                // AnalyzeDatas writes to the controls, so it runs on the UI thread. Invoke waits for
+                // it, so the buffer is read before it is replaced.
+                Invoke(new MethodInvoker(AnalyzeDatas));
                 // A fresh buffer is given to each receive, so the one just analysed is never
                 // overwritten by the next packet.
                 byteData = new byte[4096];

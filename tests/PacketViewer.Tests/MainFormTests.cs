@@ -95,12 +95,15 @@ namespace PacketViewer.Tests {
                 // is a whole IPv4 packet built here.
                 socket.Bind(new IPEndPoint(IPAddress.Loopback, 0));
                 typeof(MainForm).GetField("mainSocket", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, socket);
+                int thread = 0;
+                Get<TextBox>(form, "textBox_Data").TextChanged += (s, e) => thread = Environment.CurrentManagedThreadId;
                 AsyncCallback onReceive = (AsyncCallback)Delegate.CreateDelegate(typeof(AsyncCallback), form, "OnReceive");
                 socket.BeginReceive(form.byteData, 0, form.byteData.Length, SocketFlags.None, onReceive, null);
                 byte[] packet = Packet(17, "127.0.0.1", 5353, "127.0.0.2", 53, "hello");
                 sender.Send(packet, packet.Length, (IPEndPoint)socket.LocalEndPoint);
                 Pump(() => form.display != "");
                 Assert.Matches(@"UDP  127\.0\.0\.1:5353 --> 127\.0\.0\.2:53     \S.* \d{1,2}:\d\d:\d\d:\d{3}( \S+)?\r\n", form.display);
+                Assert.Equal(Environment.CurrentManagedThreadId, thread);
             }
         }
 
@@ -111,8 +114,11 @@ namespace PacketViewer.Tests {
                 Button start = Get<Button>(form, "button_Start");
                 start.PerformClick();
                 Assert.Equal("Stop", start.Text);
-                if(Dns.GetHostEntry(Dns.GetHostName()).AddressList[0].ToString() == "127.0.0.1")
-                    Assert.EndsWith("Error: \"No Internet Connection\".", Get<TextBox>(form, "textBox_Data").Text);
+                string text = Get<TextBox>(form, "textBox_Data").Text;
+                if(Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == AddressFamily.InterNetwork).ToString() == "127.0.0.1")
+                    Assert.EndsWith("Error: \"No Internet Connection\".", text);
+                else // Mono on Linux refuses receive-all.
+                    Assert.StartsWith("\r\n\r\nError: \"", text);
                 start.PerformClick();
                 Assert.False(start.Enabled);
                 Pump(() => start.Enabled);
