@@ -195,7 +195,7 @@ namespace PacketViewer
 		private void Button_IPToHostClick(object sender, System.EventArgs e)
 		{
 			comboBox_IPAddress.Text = comboBox_IPAddress.Text.Trim(); 
-			if(comboBox_IPAddress.Text.IndexOf(":") != -1)
+			if(comboBox_IPAddress.Text.Split(':').Length == 2)
 				comboBox_IPAddress.Text = comboBox_IPAddress.Text.Substring(0, comboBox_IPAddress.Text.IndexOf(":") );
 
 			if( !comboBox_IPAddress.Items.Contains(comboBox_IPAddress.Text) )

@@ -589,7 +589,7 @@ namespace PacketViewer
 				host = host.Substring(0, host.IndexOf("/"));
 			}
 
-			if (host.IndexOf(":") != -1)
+			if (host.Split(':').Length == 2)
 			{
 				host = host.Substring(0, host.IndexOf(":"));
 			}
@@ -612,17 +612,19 @@ namespace PacketViewer
 				IPAddress address = Dns.Resolve(host).AddressList[0];
 
 
-				Ping pingSender = new Ping();
+				using(Ping pingSender = new Ping())
+				{
  				
-				PingOptions options = new PingOptions();
+					PingOptions options = new PingOptions();
 				
-				options.DontFragment = false;
+					options.DontFragment = false;
 		
- 				// Create a buffer of 32 bytes of data to be transmitted.
-				string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
-				byte[] buffer = Encoding.ASCII.GetBytes(data);
+					// Create a buffer of 32 bytes of data to be transmitted.
+					string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
+					byte[] buffer = Encoding.ASCII.GetBytes(data);
 				
-				PingReply reply = pingSender.Send(address, 500, buffer, options);
+					PingReply reply = pingSender.Send(address, 500, buffer, options);
+				}
 				
 			}
 			catch

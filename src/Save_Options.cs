@@ -65,6 +65,7 @@ namespace PacketViewer
 				this.openFileDialog1.InitialDirectory = Path.GetDirectoryName(this.textBox_SavedFile.Text.Trim());
 				this.openFileDialog1.FileName = "";
 				this.openFileDialog1.AddExtension = true;
+				this.openFileDialog1.CheckFileExists = false;
 				this.openFileDialog1.Filter = "Text File (*.txt)|*.txt";
 			}
 			catch(Exception ex)
