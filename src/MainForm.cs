@@ -44,9 +44,8 @@ namespace PacketViewer {
                 // characters that follow it are used. If loading fails or the name is too short,
                 // the default version string is kept.
                 System.Reflection.Assembly pv = System.Reflection.Assembly.LoadFrom("PacketViewer.exe");
-                string sfullname = pv.FullName;
                 int pos = pv.FullName.IndexOf("=");
-                version = "PacketViewer " + sfullname.Substring(pos + 1, 8);
+                version = "PacketViewer " + pv.FullName.Substring(pos + 1, 8);
             } catch { }
         }
 
@@ -218,7 +217,7 @@ namespace PacketViewer {
             try {
                 // Byte 9 of the IPv4 header is the protocol number, where 1 is ICMP, 6 is TCP and
                 // 17 is UDP.
-                protocol = Int32.Parse(byteData[9].ToString());
+                protocol = byteData[9];
                 // Bytes 12–19 hold the source and destination addresses. The reader keeps going
                 // past them into bytes 20–23, which are the first two transport-header words when
                 // the IP header is 20 bytes long.
