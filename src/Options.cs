@@ -623,7 +623,7 @@ namespace PacketViewer
 					string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
 					byte[] buffer = Encoding.ASCII.GetBytes(data);
 				
-					PingReply reply = pingSender.Send(address, 500, buffer, options);
+					pingSender.Send(address, 500, buffer, options);
 				}
 				
 			}
